@@ -12,8 +12,8 @@ namespace PackageExtractor
 			string errorMessage = "";
 			if (ArgumentsAreValid(args, ref errorMessage))
 			{
-				// args[0] is the package file, args[1] the output location; both were checked only
-				// for count, not content.
+				// args[0] is the package file, checked above for existence and extension; args[1] the
+				// output location, checked only for count.
 				return PackageExtracter.Extracter.ExtractPackage(args[0], args[1]);
 			}
 			else
